@@ -1,0 +1,6 @@
+namespace Symerix.Net.Database
+{
+    public class MiBindingProvider : MiProvider<MiBinding>
+    {
+    }
+}

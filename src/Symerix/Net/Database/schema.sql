@@ -1,0 +1,16 @@
+-- Tables of the workbench; each is named after its entity class in Symerix.Net.Database.
+CREATE TABLE IF NOT EXISTS MiUser (
+    ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    CardNo VARCHAR(8) NOT NULL,
+    Caption VARCHAR(50) NOT NULL DEFAULT '',
+    Address VARCHAR(200) NOT NULL DEFAULT '',
+    CreationDate DATETIME NOT NULL
+) DEFAULT CHARSET = utf8mb4;
+
+CREATE TABLE IF NOT EXISTS MiDev (
+    ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    Caption VARCHAR(50) NOT NULL DEFAULT '',
+    Series INT NOT NULL,
+    Location VARCHAR(200) NOT NULL DEFAULT '',
+    IsActive TINYINT(1) NOT NULL DEFAULT 0
+) DEFAULT CHARSET = utf8mb4;
