@@ -377,7 +377,7 @@ namespace Symerix.Net
             }
             else
             {
-                MessageBox.Show("设备无响应，删除设备母卡失败。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("设备无响应，删除用户权限失败。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
