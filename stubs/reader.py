@@ -72,10 +72,10 @@ class Reader:
 
 def main():
     path, series = sys.argv[1], int(sys.argv[2])
-    master, slave = os.openpty()
-    tty.setraw(slave)
     if os.path.lexists(path):
         os.remove(path)
+    master, slave = os.openpty()
+    tty.setraw(slave)
     os.symlink(os.ttyname(slave), path)
     signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
     print("reader %d on %s" % (series, path), flush=True)

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Dapper;
 using Symerix.Net.Database;
@@ -94,8 +93,10 @@ namespace Symerix.Net.Tests
         public ReaderStandIn()
         {
             string port = new AppConfig().GetCom();
-            process = Process.Start(new ProcessStartInfo("python3", string.Format("\"{0}\" {1} {2}", Path.Combine(Repo.Root, "stubs", "reader.py"), port, Series)) { UseShellExecute = false });
-            for (int i = 0; i < 100 && !File.Exists(port); i++) Thread.Sleep(50);
+            process = Process.Start(new ProcessStartInfo("python3", string.Format("\"{0}\" {1} {2}", Path.Combine(Repo.Root, "stubs", "reader.py"), port, Series))
+                { UseShellExecute = false, RedirectStandardOutput = true });
+            // Its one line says that it is listening; the link alone may still be one a stopped stand-in left.
+            process.StandardOutput.ReadLine();
         }
 
         public void Dispose()
