@@ -7,7 +7,7 @@ cd "$(dirname "$0")/.."
 packages=(mono-complete xvfb xauth libgdiplus mariadb-server gcc python3 fonts-wqy-microhei)
 missing=()
 for p in "${packages[@]}"; do
-    dpkg -s "$p" >/dev/null 2>&1 || missing+=("$p")
+    dpkg-query -W -f '${Status}' "$p" 2>/dev/null | grep -q "ok installed" || missing+=("$p")
 done
 if ((${#missing[@]})); then
     apt-get update -qq

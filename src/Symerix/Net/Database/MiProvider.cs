@@ -14,7 +14,7 @@ namespace Symerix.Net.Database
         /// <summary>
         /// Name of the connection string in the program's config.
         /// </summary>
-        public const string ConnectionStringsName = "Symerix";
+        private const string ConnectionStringsName = "Symerix";
 
         /// <summary>
         /// Opens a connection to the database named by the program's config; the caller disposes it.
