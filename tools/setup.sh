@@ -19,9 +19,7 @@ mariadb -e "select 1" >/dev/null 2>&1 || service mariadb start >/dev/null
 for db in symerix symerix_test; do
     mariadb -e "CREATE DATABASE IF NOT EXISTS $db DEFAULT CHARACTER SET utf8mb4;
         CREATE USER IF NOT EXISTS 'symerix'@'localhost' IDENTIFIED BY 'symerix';
-        CREATE USER IF NOT EXISTS 'symerix'@'127.0.0.1' IDENTIFIED BY 'symerix';
-        GRANT ALL ON $db.* TO 'symerix'@'localhost';
-        GRANT ALL ON $db.* TO 'symerix'@'127.0.0.1';"
+        GRANT ALL ON $db.* TO 'symerix'@'localhost';"
     mariadb "$db" < src/Symerix/Net/Database/schema.sql
 done
 
