@@ -41,14 +41,14 @@ namespace Symerix.Net.Engine
         }
 
         /// <summary>
-        /// Card numbers from "n, cards" as read back from a reader, in upper-case hex.
+        /// Card numbers from "n, cards" as read back from a reader, in upper-case hex (BytesToHexString).
         /// </summary>
         protected static List<string> ReadCardNos(byte[] data)
         {
             List<string> cardNos = new List<string>();
             for (int i = 0; i < data[0]; i++)
             {
-                cardNos.Add(data.Skip(1 + i * 4).Take(4).ToArray().BytesToHexString().ToUpper());
+                cardNos.Add(data.Skip(1 + i * 4).Take(4).ToArray().BytesToHexString());
             }
             return cardNos;
         }
