@@ -67,8 +67,8 @@ namespace Symerix.Net.Tests
                 open.Close();
             };
             timer.Start();
-            click();
-            timer.Dispose();
+            try { click(); }
+            finally { timer.Dispose(); }
         }
 
         /// <summary>
