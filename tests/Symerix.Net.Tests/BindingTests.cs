@@ -57,13 +57,14 @@ namespace Symerix.Net.Tests
         }
 
         [Fact]
-        public void OneByOneMovesAtMostTwentyUsers()
+        public void AtMostTwentyUsersAreSelected()
         {
             using (var frm = Open(Enumerable.Range(1, 21).Select(i => new[] { i.ToString("X8"), "用户" + i }).ToArray()))
             {
                 Ui.Field<DataGridView>(frm, "dgvUser").Rows[0].Selected = true;
                 for (int i = 0; i < 20; i++) Assert.Null(Ui.Message(frm, "btnIncOne"));
                 Assert.Equal("单次最多能下发20条记录。", Ui.Message(frm, "btnIncOne"));
+                Assert.Equal("单次最多能下发20条记录。", Ui.Message(frm, "btnIncAll"));
                 Assert.Equal(20, Cards(frm, "userSelList").Length);
             }
         }

@@ -196,6 +196,13 @@ namespace Symerix.Net
         /// <param name="e"></param>
         private void btnIncAll_Click(object sender, EventArgs e)
         {
+            // The same 20-record limit as the single move: all users are moved only when they fit.
+            if (this.userSelList.Count + this.userList.Count > 20)
+            {
+                MessageBox.Show("单次最多能下发20条记录。", "输入验证", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
             // 获取数据
             var occ = userList.Take(userList.Count);
 
