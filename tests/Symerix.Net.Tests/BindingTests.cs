@@ -97,12 +97,17 @@ namespace Symerix.Net.Tests
         }
 
         [Fact]
-        public void AddAndDeleteNeedSelectedUsers()
+        public void IssuesNeedSelectedUsersAndADevice()
         {
             using (var frm = Open(new[] { "00000001", "李四" }))
             {
                 Assert.Equal("请添加变更权限的用户。", Ui.Message(frm, "btnIssueAdd"));
                 Assert.Equal("请添加变更权限的用户。", Ui.Message(frm, "btnIssueDel"));
+                frm.MiEntity = null;
+                Ui.Click(frm, "btnIncAll");
+                Assert.Equal("请选取要操作的设备。", Ui.Message(frm, "btnIssueAdd"));
+                Assert.Equal("请选取要操作的设备。", Ui.Message(frm, "btnIssueDel"));
+                Assert.Equal("请选取要操作的设备。", Ui.Message(frm, "btnIssueClr"));
             }
         }
     }

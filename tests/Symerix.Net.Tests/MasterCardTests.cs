@@ -45,7 +45,7 @@ namespace Symerix.Net.Tests
         }
 
         [Fact]
-        public void CheckedSlotsAreValidatedBeforeSending()
+        public void InputIsValidatedBeforeSending()
         {
             using (var frm = Open(ReaderStandIn.Series))
             {
@@ -55,6 +55,10 @@ namespace Symerix.Net.Tests
                 Slot(frm, 2, false);
                 Assert.Equal("请选取要操作的母卡。", Ui.Message(frm, "btnConfigMC"));
                 Assert.Equal("请选取要操作的母卡。", Ui.Message(frm, "btnDeleteMC"));
+                frm.MiEntity = null;
+                Assert.Equal("请选取要操作的设备。", Ui.Message(frm, "btnConfigMC"));
+                Assert.Equal("请选取要操作的设备。", Ui.Message(frm, "btnReadMC"));
+                Assert.Equal("请选取要操作的设备。", Ui.Message(frm, "btnDeleteMC"));
             }
         }
 

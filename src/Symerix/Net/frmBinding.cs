@@ -314,9 +314,13 @@ namespace Symerix.Net
                 return;
             }
 
+            if (_miEntity == null)
+            {
+                MessageBox.Show("请选取要操作的设备。", "输入验证", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
             UserAddPacket packet = new UserAddPacket();
-            // _miEntity is dereferenced here without a check, so MiEntity must be set before the
-            // issue buttons are usable.
             packet.Target = _miEntity.Series;
             packet.Func = UAFunc.Add;
             foreach (MiUser item in userSelList)
@@ -359,6 +363,12 @@ namespace Symerix.Net
                 return;
             }
 
+            if (_miEntity == null)
+            {
+                MessageBox.Show("请选取要操作的设备。", "输入验证", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
             UserAddPacket packet = new UserAddPacket();
             // Revoking uses the same packet type as granting, with Func switched to Sub and the
             // selected card numbers listed.
@@ -395,6 +405,12 @@ namespace Symerix.Net
         /// <param name="e"></param>
         private void btnIssueClr_Click(object sender, EventArgs e)
         {
+            if (_miEntity == null)
+            {
+                MessageBox.Show("请选取要操作的设备。", "输入验证", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
             // No selection check here, because clearing applies to the whole device rather than
             // the selected users.
             UserAddPacket packet = new UserAddPacket();

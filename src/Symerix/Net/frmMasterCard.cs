@@ -62,6 +62,11 @@ namespace Symerix.Net
         //设置母卡
         private void btnConfigMC_Click(object sender, EventArgs e)
         {
+            if (_miEntity == null)
+            {
+                MessageBox.Show("请选取要操作的设备。", "输入验证", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
             MasterCardPacket xN = new MasterCardPacket()
             {
                 Target =_miEntity.Series,
@@ -125,6 +130,11 @@ namespace Symerix.Net
 
         private void btnReadMC_Click(object sender, EventArgs e)
         {
+            if (_miEntity == null)
+            {
+                MessageBox.Show("请选取要操作的设备。", "输入验证", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
             // The boxes are cleared and unchecked before the request, so numbers from an earlier
             // read or a manual entry never stay on screen beside a new result.
             chkMC1.Checked = chkMC2.Checked = chkMC3.Checked = false;
@@ -165,6 +175,11 @@ namespace Symerix.Net
 
         private void btnDeleteMC_Click(object sender, EventArgs e)
         {
+            if (_miEntity == null)
+            {
+                MessageBox.Show("请选取要操作的设备。", "输入验证", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
              MasterCardPacket xN = new MasterCardPacket()
             {
                 Target =_miEntity.Series,
