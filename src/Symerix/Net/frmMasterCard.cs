@@ -143,6 +143,12 @@ namespace Symerix.Net
             if (MiIO.Instance.SendPacket(request))
             {
                 var args = MiIO.Instance.MiArgs;
+                // Like the other replies, one without a buffer is reported as a failure.
+                if (args.Buffer == null)
+                {
+                    MessageBox.Show("读取设备母卡失败。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 int len = args.Buffer.Length;
                 // The reply is parsed into card numbers only when it holds at least 5 bytes. A
                 // shorter reply still shows the success message below, but the boxes stay blank.
