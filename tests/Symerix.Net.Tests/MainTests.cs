@@ -43,32 +43,26 @@ namespace Symerix.Net.Tests
             AppDomain.CurrentDomain.BaseDirectory.Substring(Path.Combine(Repo.Root, "tests", "Symerix.Net.Tests").Length);
 
         /// <summary>
-        /// Starts the program in dir, waits, and returns what it logged meanwhile; the program is still running.
+        /// Starts the program in dir, waits, checks that it still runs, stops it and returns what it logged meanwhile.
         /// </summary>
-        static string Run(string dir, Process[] started)
+        static string RunAndKill(string dir)
         {
             string log = Path.Combine(dir, "logs", "workbench.log");
             long before = File.Exists(log) ? new FileInfo(log).Length : 0;
-            started[0] = Process.Start(new ProcessStartInfo("mono", "Symerix.Net.exe") { WorkingDirectory = dir, UseShellExecute = false });
-            Thread.Sleep(6000);
-            Assert.False(started[0].HasExited);
-            using (var stream = new FileStream(log, FileMode.OpenOrCreate, FileAccess.Read, FileShare.ReadWrite))
-            {
-                stream.Position = before;
-                return new StreamReader(stream).ReadToEnd();
-            }
-        }
-
-        static string RunAndKill(string dir)
-        {
-            var started = new Process[1];
+            Process started = Process.Start(new ProcessStartInfo("mono", "Symerix.Net.exe") { WorkingDirectory = dir, UseShellExecute = false });
             try
             {
-                return Run(dir, started);
+                Thread.Sleep(6000);
+                Assert.False(started.HasExited);
+                using (var stream = new FileStream(log, FileMode.OpenOrCreate, FileAccess.Read, FileShare.ReadWrite))
+                {
+                    stream.Position = before;
+                    return new StreamReader(stream).ReadToEnd();
+                }
             }
             finally
             {
-                if (started[0] != null && !started[0].HasExited) started[0].Kill();
+                if (!started.HasExited) started.Kill();
             }
         }
 
